@@ -17,14 +17,14 @@ public class ObjectsAngle : MonoBehaviour {
 	void Update () {
 		// Angular velocity is rewritten every frame, holding a constant spin whose sign follows
 		// AngleDirection.
-		MouseCameraAngle ();
+		SpinByDirection ();
 	}
 	
 	void FixedUpdate () {
 		
 	}
 	
-	void MouseCameraAngle () {
+	void SpinByDirection () {
 
 			if(AngleDirection) {
 
