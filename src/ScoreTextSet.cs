@@ -27,7 +27,7 @@ public class ScoreTextSet : MonoBehaviour {
 			// 15.
 			StageTime[c] = 60 - SaveLoad.Data.setting.ScoreTime [c];
 		}
-		for (int i = 1; i <= 500; i++) {
+		for (int i = 1; i <= ScenesCounts.MaxNumber; i++) {
 			
 			// Each of the three texts gets one line per stage, blank when not cleared, so rows
 			// stay aligned.
